@@ -1,0 +1,9 @@
+namespace Triton {
+
+/// <summary>
+/// Declares no members, so it holds no native pointer.
+/// </summary>
+public class TritonRotorWash {
+}
+
+}

@@ -1,0 +1,9 @@
+namespace Triton {
+/// <summary>
+/// Has no members and wraps no native object, so nothing to dispose.
+/// </summary>
+public class TritonWakeGenerator {
+  public TritonWakeGenerator() {
+  }
+}
+}
