@@ -1,0 +1,8 @@
+namespace Triton {
+
+public enum Renderer {
+  OPENGL,
+  DIRECTX_9
+}
+
+}

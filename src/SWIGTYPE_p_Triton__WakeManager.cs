@@ -1,0 +1,22 @@
+namespace Triton {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_Triton__WakeManager {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_Triton__WakeManager(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_Triton__WakeManager() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_Triton__WakeManager obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

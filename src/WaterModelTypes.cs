@@ -1,0 +1,9 @@
+namespace Triton {
+
+public enum WaterModelTypes {
+  PHILLIPS,
+  PIERSON_MOSKOWITZ,
+  JONSWAP
+}
+
+}

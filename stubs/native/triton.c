@@ -1,0 +1,304 @@
+/* Stand-in for the native ocean library that the C# bindings in src/ call. The real library is a
+   renderer and wave simulation that can't be had here: this one keeps the state the calls set,
+   does the math and draws nothing. triton.targets builds it into libTriton.so. */
+#include <dirent.h>
+#include <math.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <sys/stat.h>
+
+#define PI 3.14159265358979323846
+
+typedef void (*ArgumentNullCallback)(const char *message, const char *paramName);
+static ArgumentNullCallback environmentNull, oceanNull, wakeNull;
+
+void SWIGRegisterExceptionArgumentCallbacks_TritonEnvironment(ArgumentNullCallback cb) { environmentNull = cb; }
+void SWIGRegisterExceptionArgumentCallbacks_TritonOcean(ArgumentNullCallback cb) { oceanNull = cb; }
+void SWIGRegisterExceptionArgumentCallbacks_TritonWakeGenerator(ArgumentNullCallback cb) { wakeNull = cb; }
+
+/* A null reference argument raises ArgumentNullException through the module's callback. */
+#define NEEDS(module, arg, ret) if (!(arg)) { module##Null("Attempt to dereference null " #arg, #arg); return ret; }
+#define PAIR(T, type, set, get, field) \
+  void CSharp_##T##_##set(T *o, type v) { o->field = v; } \
+  type CSharp_##T##_##get(T *o) { return o->field; }
+#define FIELD(T, type, field) PAIR(T, type, field##_set, field##_get, field)
+#define DELETE(T) void CSharp_delete_##T(T *o) { free(o); }
+
+static void *copy(const void *p, size_t n) { return memcpy(malloc(n), p, n); }
+
+/* Vectors */
+typedef struct { double x, y, z; } Vector3;
+typedef struct { double x, y, z, w; } Vector4;
+
+static Vector3 vec(double x, double y, double z) { Vector3 v = { x, y, z }; return v; }
+static Vector3 *newVector(Vector3 v) { return copy(&v, sizeof v); }
+
+Vector3 *CSharp_new_Vector3__SWIG_0(double x, double y, double z) { return newVector(vec(x, y, z)); }
+Vector3 *CSharp_new_Vector3__SWIG_1(void) { return calloc(1, sizeof(Vector3)); }
+DELETE(Vector3)
+FIELD(Vector3, double, x) FIELD(Vector3, double, y) FIELD(Vector3, double, z)
+
+Vector4 *CSharp_new_Vector4__SWIG_0(double x, double y, double z, double w) {
+  Vector4 v = { x, y, z, w };
+  return copy(&v, sizeof v);
+}
+Vector4 *CSharp_new_Vector4__SWIG_1(Vector3 *v3) {
+  NEEDS(environment, v3, NULL);
+  return CSharp_new_Vector4__SWIG_0(v3->x, v3->y, v3->z, 1);
+}
+Vector4 *CSharp_new_Vector4__SWIG_2(void) { return calloc(1, sizeof(Vector4)); }
+DELETE(Vector4)
+double CSharp_Vector4_Dot(Vector4 *o, Vector4 *v) {
+  NEEDS(environment, v, 0);
+  return o->x * v->x + o->y * v->y + o->z * v->z + o->w * v->w;
+}
+FIELD(Vector4, double, x) FIELD(Vector4, double, y) FIELD(Vector4, double, z) FIELD(Vector4, double, w)
+
+/* Matrices: elements in row order; ToFloatArray keeps a float copy in the matrix. */
+typedef struct { double elem[3][3]; float f[9]; } Matrix3;
+typedef struct { double elem[4][4]; float f[16]; } Matrix4;
+
+static void identity(double *m, int n) {
+  int i;
+  memset(m, 0, n * n * sizeof *m);
+  for (i = 0; i < n; i++) m[i * n + i] = 1;
+}
+static void multiply(const double *a, const double *b, double *r, int n) {
+  int i, j, k;
+  for (i = 0; i < n; i++)
+    for (j = 0; j < n; j++)
+      for (r[i * n + j] = 0, k = 0; k < n; k++) r[i * n + j] += a[i * n + k] * b[k * n + j];
+}
+static void transpose(const double *m, double *r, int n) {
+  int i, j;
+  for (i = 0; i < n; i++)
+    for (j = 0; j < n; j++) r[j * n + i] = m[i * n + j];
+}
+static float *floats(const double *m, float *f, int count) {
+  int i;
+  for (i = 0; i < count; i++) f[i] = (float)m[i];
+  return f;
+}
+/* The determinant of the 3x3 minor of a 4x4 matrix without row r and column c. */
+static double minor(const double *a, int r, int c) {
+  double m[9];
+  int i, j, k = 0;
+  for (i = 0; i < 4; i++)
+    for (j = 0; j < 4; j++)
+      if (i != r && j != c) m[k++] = a[i * 4 + j];
+  return m[0] * (m[4] * m[8] - m[5] * m[7]) - m[1] * (m[3] * m[8] - m[5] * m[6]) + m[2] * (m[3] * m[7] - m[4] * m[6]);
+}
+/* Cramer's rule: the inverse is the adjugate over the determinant. */
+static void inverse(const double *a, double *r) {
+  double cofactor[16], det = 0;
+  int i, j;
+  for (i = 0; i < 4; i++)
+    for (j = 0; j < 4; j++) cofactor[i * 4 + j] = ((i + j) % 2 ? -1 : 1) * minor(a, i, j);
+  for (j = 0; j < 4; j++) det += a[j] * cofactor[j];
+  for (i = 0; i < 4; i++)
+    for (j = 0; j < 4; j++) r[j * 4 + i] = cofactor[i * 4 + j] / det;
+}
+
+static Matrix3 identity3 = { { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } } };
+static Matrix4 identity4 = { { { 1, 0, 0, 0 }, { 0, 1, 0, 0 }, { 0, 0, 1, 0 }, { 0, 0, 0, 1 } } };
+
+Matrix3 *CSharp_new_Matrix3__SWIG_0(void) {
+  Matrix3 *m = calloc(1, sizeof *m);
+  identity(&m->elem[0][0], 3);
+  return m;
+}
+Matrix3 *CSharp_new_Matrix3__SWIG_2(const double *e) {
+  Matrix3 *m = calloc(1, sizeof *m);
+  memcpy(m->elem, e, sizeof m->elem);
+  return m;
+}
+Matrix3 *CSharp_new_Matrix3__SWIG_1(double e11, double e12, double e13, double e21, double e22, double e23, double e31, double e32, double e33) {
+  double e[9] = { e11, e12, e13, e21, e22, e23, e31, e32, e33 };
+  return CSharp_new_Matrix3__SWIG_2(e);
+}
+DELETE(Matrix3)
+Matrix3 *CSharp_Matrix3_Identity_get(void) { return &identity3; }
+void CSharp_Matrix3_Identity_set(Matrix3 *m) { identity3 = *m; }
+float *CSharp_Matrix3_ToFloatArray(Matrix3 *m) { return floats(&m->elem[0][0], m->f, 9); }
+static void rotation(Matrix3 *m, int axis, double rad) {
+  int a = (axis + 1) % 3, b = (axis + 2) % 3;
+  identity(&m->elem[0][0], 3);
+  m->elem[a][a] = m->elem[b][b] = cos(rad);
+  m->elem[a][b] = -sin(rad);
+  m->elem[b][a] = sin(rad);
+}
+void CSharp_Matrix3_FromRx(Matrix3 *m, double rad) { rotation(m, 0, rad); }
+void CSharp_Matrix3_FromRy(Matrix3 *m, double rad) { rotation(m, 1, rad); }
+void CSharp_Matrix3_FromRz(Matrix3 *m, double rad) { rotation(m, 2, rad); }
+void CSharp_Matrix3_FromXYZ(Matrix3 *m, double rx, double ry, double rz) {
+  Matrix3 x, y, z;
+  double xy[9];
+  rotation(&x, 0, rx);
+  rotation(&y, 1, ry);
+  rotation(&z, 2, rz);
+  multiply(&x.elem[0][0], &y.elem[0][0], xy, 3);
+  multiply(xy, &z.elem[0][0], &m->elem[0][0], 3);
+}
+Matrix3 *CSharp_Matrix3_Transpose(Matrix3 *m) {
+  Matrix3 *t = calloc(1, sizeof *t);
+  transpose(&m->elem[0][0], &t->elem[0][0], 3);
+  return t;
+}
+double *CSharp_Matrix3_elem_get(Matrix3 *m) { return &m->elem[0][0]; }
+void CSharp_Matrix3_elem_set(Matrix3 *m, const double *e) { memcpy(m->elem, e, sizeof m->elem); }
+
+Matrix4 *CSharp_new_Matrix4__SWIG_0(void) {
+  Matrix4 *m = calloc(1, sizeof *m);
+  identity(&m->elem[0][0], 4);
+  return m;
+}
+Matrix4 *CSharp_new_Matrix4__SWIG_2(const double *e) {
+  Matrix4 *m = calloc(1, sizeof *m);
+  memcpy(m->elem, e, sizeof m->elem);
+  return m;
+}
+Matrix4 *CSharp_new_Matrix4__SWIG_1(double e11, double e12, double e13, double e14, double e21, double e22, double e23, double e24,
+                                    double e31, double e32, double e33, double e34, double e41, double e42, double e43, double e44) {
+  double e[16] = { e11, e12, e13, e14, e21, e22, e23, e24, e31, e32, e33, e34, e41, e42, e43, e44 };
+  return CSharp_new_Matrix4__SWIG_2(e);
+}
+DELETE(Matrix4)
+Matrix4 *CSharp_Matrix4_Identity_get(void) { return &identity4; }
+void CSharp_Matrix4_Identity_set(Matrix4 *m) { identity4 = *m; }
+float *CSharp_Matrix4_ToFloatArray(Matrix4 *m) { return floats(&m->elem[0][0], m->f, 16); }
+void CSharp_Matrix4_Transpose(Matrix4 *m) {
+  double t[16];
+  transpose(&m->elem[0][0], t, 4);
+  memcpy(m->elem, t, sizeof t);
+}
+Matrix4 *CSharp_Matrix4_InverseCramers(Matrix4 *m) {
+  Matrix4 *r = calloc(1, sizeof *r);
+  inverse(&m->elem[0][0], &r->elem[0][0]);
+  return r;
+}
+double *CSharp_Matrix4_GetRow(Matrix4 *m, int row) { return m->elem[row]; }
+double *CSharp_Matrix4_elem_get(Matrix4 *m) { return &m->elem[0][0]; }
+void CSharp_Matrix4_elem_set(Matrix4 *m, const double *e) { memcpy(m->elem, e, sizeof m->elem); }
+
+/* Bounding boxes */
+typedef struct { Vector3 m_vMin, m_vMax; } TBoundingBox;
+
+TBoundingBox *CSharp_new_TBoundingBox__SWIG_0(void) { return calloc(1, sizeof(TBoundingBox)); }
+TBoundingBox *CSharp_new_TBoundingBox__SWIG_1(Vector3 *vMin, Vector3 *vMax) {
+  TBoundingBox *b;
+  NEEDS(environment, vMin, NULL);
+  NEEDS(environment, vMax, NULL);
+  b = malloc(sizeof *b);
+  b->m_vMin = *vMin;
+  b->m_vMax = *vMax;
+  return b;
+}
+TBoundingBox *CSharp_new_TBoundingBox__SWIG_2(double minX, double minY, double minZ, double maxX, double maxY, double maxZ) {
+  Vector3 lo = vec(minX, minY, minZ), hi = vec(maxX, maxY, maxZ);
+  return CSharp_new_TBoundingBox__SWIG_1(&lo, &hi);
+}
+DELETE(TBoundingBox)
+unsigned CSharp_TBoundingBox_Contains(TBoundingBox *b, Vector3 *v) {
+  NEEDS(environment, v, 0);
+  return v->x >= b->m_vMin.x && v->y >= b->m_vMin.y && v->z >= b->m_vMin.z &&
+         v->x <= b->m_vMax.x && v->y <= b->m_vMax.y && v->z <= b->m_vMax.z;
+}
+Vector3 *CSharp_TBoundingBox_m_vMin_get(TBoundingBox *b) { return &b->m_vMin; }
+Vector3 *CSharp_TBoundingBox_m_vMax_get(TBoundingBox *b) { return &b->m_vMax; }
+void CSharp_TBoundingBox_m_vMin_set(TBoundingBox *b, Vector3 *v) { b->m_vMin = *v; }
+void CSharp_TBoundingBox_m_vMax_set(TBoundingBox *b, Vector3 *v) { b->m_vMax = *v; }
+
+/* Value helpers */
+float *CSharp_new_floatp(void) { return calloc(1, sizeof(float)); }
+float *CSharp_copy_floatp(float value) { return copy(&value, sizeof value); }
+void CSharp_delete_floatp(float *p) { free(p); }
+void CSharp_floatp_assign(float *p, float value) { *p = value; }
+float CSharp_floatp_value(float *p) { return *p; }
+double *CSharp_new_doubleArray(int n) { return calloc(n, sizeof(double)); }
+void CSharp_delete_doubleArray(double *a) { free(a); }
+double CSharp_doubleArray_getitem(double *a, int i) { return a[i]; }
+void CSharp_doubleArray_setitem(double *a, int i, double value) { a[i] = value; }
+
+/* Resources */
+typedef struct { char *dir; } ResourceLoader;
+
+ResourceLoader *CSharp_new_ResourceLoader__SWIG_1(const char *dir) {
+  ResourceLoader *r = malloc(sizeof *r);
+  r->dir = strdup(dir);
+  return r;
+}
+ResourceLoader *CSharp_new_ResourceLoader__SWIG_0(const char *dir, unsigned useAddDllDirectory) { return CSharp_new_ResourceLoader__SWIG_1(dir); }
+void CSharp_delete_ResourceLoader(ResourceLoader *r) {
+  free(r->dir);
+  free(r);
+}
+void CSharp_ResourceLoader_SetResourceDirPath__SWIG_1(ResourceLoader *r, const char *dir) {
+  free(r->dir);
+  r->dir = strdup(dir);
+}
+void CSharp_ResourceLoader_SetResourceDirPath__SWIG_0(ResourceLoader *r, const char *dir, unsigned useAddDllDirectory) { CSharp_ResourceLoader_SetResourceDirPath__SWIG_1(r, dir); }
+char *CSharp_ResourceLoader_GetResourceDirPath(ResourceLoader *r) { return strdup(r->dir); }
+unsigned CSharp_ResourceLoader_LoadResource(ResourceLoader *r, const char *pathName, const char *data, unsigned *dataLen, unsigned text) {
+  char path[4096];
+  struct stat st;
+  FILE *f;
+  char *buffer;
+  unsigned ok;
+  snprintf(path, sizeof path, "%s/%s", r->dir, pathName);
+  if (stat(path, &st) || !S_ISREG(st.st_mode) || !(f = fopen(path, "rb"))) return 0;
+  buffer = malloc(st.st_size + 1);
+  ok = fread(buffer, 1, st.st_size, f) == (size_t)st.st_size;
+  free(buffer);
+  fclose(f);
+  if (ok && dataLen) *dataLen = (unsigned)st.st_size;
+  return ok;
+}
+/* LoadResource hands nothing out, so there is nothing to free. */
+void CSharp_ResourceLoader_FreeResource(ResourceLoader *r, const char *data) {}
+
+/* Environment */
+enum { FLAT_ZUP, FLAT_YUP, GEOCENTRIC_ZUP, GEOCENTRIC_YUP };
+enum { OPENGL, DIRECTX_9 };
+enum { SUCCEEDED, NO_RESOURCE_LOADER, RESOURCE_PATH_UNREADABLE, NO_DEVICE };
+
+typedef struct {
+  int cs, renderer;
+  unsigned initialized, hdr;
+  ResourceLoader *loader;
+  void *device;
+} Environment;
+
+Environment *CSharp_new_Environment(void) { return calloc(1, sizeof(Environment)); }
+void CSharp_delete_Environment(Environment *e) { free(e); }
+int CSharp_Environment_Initialize__SWIG_0(Environment *e, int cs, int renderer, ResourceLoader *loader, void *device, unsigned hdr) {
+  DIR *dir;
+  e->cs = cs;
+  e->renderer = renderer;
+  e->loader = loader;
+  e->device = device;
+  e->hdr = hdr;
+  e->initialized = 0;
+  if (!loader) return NO_RESOURCE_LOADER;
+  if (renderer == DIRECTX_9 && !device) return NO_DEVICE;
+  if (!(dir = opendir(loader->dir))) return RESOURCE_PATH_UNREADABLE;
+  closedir(dir);
+  e->initialized = 1;
+  return SUCCEEDED;
+}
+int CSharp_Environment_Initialize__SWIG_1(Environment *e, int cs, int renderer, ResourceLoader *loader, void *device) {
+  return CSharp_Environment_Initialize__SWIG_0(e, cs, renderer, loader, device, 0);
+}
+int CSharp_Environment_Initialize__SWIG_2(Environment *e, int cs, int renderer, ResourceLoader *loader) {
+  return CSharp_Environment_Initialize__SWIG_0(e, cs, renderer, loader, NULL, 0);
+}
+/* No licence code is accepted: the stand-in always runs unlicensed. */
+void CSharp_Environment_SetLicenseCode(Environment *e, const char *userName, const char *registrationCode) {}
+ResourceLoader *CSharp_Environment_GetResourceLoader(Environment *e) { return e->loader; }
+void *CSharp_Environment_GetDevice(Environment *e) { return e->device; }
+int CSharp_Environment_GetCoordinateSystem(Environment *e) { return e->cs; }
+unsigned CSharp_Environment_IsGeocentric(Environment *e) { return e->cs >= GEOCENTRIC_ZUP; }
+int CSharp_Environment_GetRenderer(Environment *e) { return e->renderer; }
+unsigned CSharp_Environment_IsOpenGL(Environment *e) { return e->renderer == OPENGL; }
+unsigned CSharp_Environment_IsDirectX(Environment *e) { return e->renderer == DIRECTX_9; }
+unsigned CSharp_Environment_GetHDREnabled(Environment *e) { return e->hdr; }
