@@ -9,6 +9,7 @@
 #include <sys/stat.h>
 
 #define PI 3.14159265358979323846
+#define G 9.81
 
 typedef void (*ArgumentNullCallback)(const char *message, const char *paramName);
 static ArgumentNullCallback environmentNull, oceanNull, wakeNull;
@@ -26,6 +27,7 @@ void SWIGRegisterExceptionArgumentCallbacks_TritonWakeGenerator(ArgumentNullCall
 #define DELETE(T) void CSharp_delete_##T(T *o) { free(o); }
 
 static void *copy(const void *p, size_t n) { return memcpy(malloc(n), p, n); }
+static void put(double *p, double v) { if (p) *p = v; }
 
 /* Vectors */
 typedef struct { double x, y, z; } Vector3;
@@ -33,6 +35,9 @@ typedef struct { double x, y, z, w; } Vector4;
 
 static Vector3 vec(double x, double y, double z) { Vector3 v = { x, y, z }; return v; }
 static Vector3 *newVector(Vector3 v) { return copy(&v, sizeof v); }
+static double dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
+static Vector3 along(Vector3 a, Vector3 b, double s) { return vec(a.x + s * b.x, a.y + s * b.y, a.z + s * b.z); }
+static Vector3 unit(Vector3 a) { return along(vec(0, 0, 0), a, 1 / sqrt(dot(a, a))); }
 
 Vector3 *CSharp_new_Vector3__SWIG_0(double x, double y, double z) { return newVector(vec(x, y, z)); }
 Vector3 *CSharp_new_Vector3__SWIG_1(void) { return calloc(1, sizeof(Vector3)); }
@@ -257,20 +262,75 @@ unsigned CSharp_ResourceLoader_LoadResource(ResourceLoader *r, const char *pathN
 /* LoadResource hands nothing out, so there is nothing to free. */
 void CSharp_ResourceLoader_FreeResource(ResourceLoader *r, const char *data) {}
 
+/* Breaking waves: speed, phase constant and exp K follow from the wavelength and surge depth. */
+typedef struct { float steepness, wavelength, wavelengthVariance, amplitude, surgeDepth, steepnessVariance; Vector3 direction; } BreakingWavesParameters;
+
+BreakingWavesParameters *CSharp_new_BreakingWavesParameters(void) { return calloc(1, sizeof(BreakingWavesParameters)); }
+DELETE(BreakingWavesParameters)
+PAIR(BreakingWavesParameters, float, SetSteepness, GetSteepness, steepness)
+PAIR(BreakingWavesParameters, float, SetWavelength, GetWavelength, wavelength)
+PAIR(BreakingWavesParameters, float, SetWavelengthVariance, GetWavelengthVariance, wavelengthVariance)
+PAIR(BreakingWavesParameters, float, SetAmplitude, GetAmplitude, amplitude)
+PAIR(BreakingWavesParameters, float, SetSurgeDepth, GetSurgeDepth, surgeDepth)
+PAIR(BreakingWavesParameters, float, SetSteepnessVariance, GetSteepnessVariance, steepnessVariance)
+void CSharp_BreakingWavesParameters_SetWaveDirection(BreakingWavesParameters *b, Vector3 *pDirection) {
+  NEEDS(environment, pDirection, );
+  b->direction = *pDirection;
+}
+Vector3 *CSharp_BreakingWavesParameters_GetWaveDirection(BreakingWavesParameters *b) { return &b->direction; }
+float CSharp_BreakingWavesParameters_GetSpeed(BreakingWavesParameters *b) {
+  return b->wavelength ? sqrt(G * b->wavelength / (2 * PI)) : 0;
+}
+float CSharp_BreakingWavesParameters_GetPhaseConstant(BreakingWavesParameters *b) {
+  return b->wavelength ? CSharp_BreakingWavesParameters_GetSpeed(b) * 2 * PI / b->wavelength : 0;
+}
+float CSharp_BreakingWavesParameters_GetExpK(BreakingWavesParameters *b) {
+  return b->wavelength ? exp(-2 * PI * b->surgeDepth / b->wavelength) : 0;
+}
+
 /* Environment */
 enum { FLAT_ZUP, FLAT_YUP, GEOCENTRIC_ZUP, GEOCENTRIC_YUP };
 enum { OPENGL, DIRECTX_9 };
 enum { SUCCEEDED, NO_RESOURCE_LOADER, RESOURCE_PATH_UNREADABLE, NO_DEVICE };
 
+typedef struct { char *key, *value; } ConfigOption;
+
+/* Camera and projection matrices are kept as sixteen doubles in column order, as OpenGL has them. */
 typedef struct {
-  int cs, renderer;
-  unsigned initialized, hdr;
+  int cs, renderer, optionCount;
+  unsigned initialized, hdr, openMP;
   ResourceLoader *loader;
-  void *device;
+  void *device, *environmentMap, *heightMap, *planarReflectionMap;
+  Vector3 lightDirection, lightColor, ambientColor, aboveFog, belowFog;
+  double aboveVisibility, belowVisibility, seaLevel, worldUnits;
+  double camera[16], projection[16], cameraPosition[3];
+  Matrix3 environmentMapMatrix, planarReflectionMatrix;
+  Matrix4 heightMapMatrix;
+  float planarReflectionScale;
+  BreakingWavesParameters breakingWaves;
+  ConfigOption *options;
 } Environment;
 
-Environment *CSharp_new_Environment(void) { return calloc(1, sizeof(Environment)); }
-void CSharp_delete_Environment(Environment *e) { free(e); }
+static int geocentric(Environment *e) { return e->cs >= GEOCENTRIC_ZUP; }
+
+Environment *CSharp_new_Environment(void) {
+  Environment *e = calloc(1, sizeof *e);
+  e->worldUnits = e->planarReflectionScale = 1;
+  identity(e->camera, 4);
+  identity(e->projection, 4);
+  e->environmentMapMatrix = e->planarReflectionMatrix = identity3;
+  e->heightMapMatrix = identity4;
+  return e;
+}
+void CSharp_delete_Environment(Environment *e) {
+  int i;
+  for (i = 0; i < e->optionCount; i++) {
+    free(e->options[i].key);
+    free(e->options[i].value);
+  }
+  free(e->options);
+  free(e);
+}
 int CSharp_Environment_Initialize__SWIG_0(Environment *e, int cs, int renderer, ResourceLoader *loader, void *device, unsigned hdr) {
   DIR *dir;
   e->cs = cs;
@@ -297,8 +357,144 @@ void CSharp_Environment_SetLicenseCode(Environment *e, const char *userName, con
 ResourceLoader *CSharp_Environment_GetResourceLoader(Environment *e) { return e->loader; }
 void *CSharp_Environment_GetDevice(Environment *e) { return e->device; }
 int CSharp_Environment_GetCoordinateSystem(Environment *e) { return e->cs; }
-unsigned CSharp_Environment_IsGeocentric(Environment *e) { return e->cs >= GEOCENTRIC_ZUP; }
+unsigned CSharp_Environment_IsGeocentric(Environment *e) { return geocentric(e); }
 int CSharp_Environment_GetRenderer(Environment *e) { return e->renderer; }
 unsigned CSharp_Environment_IsOpenGL(Environment *e) { return e->renderer == OPENGL; }
 unsigned CSharp_Environment_IsDirectX(Environment *e) { return e->renderer == DIRECTX_9; }
 unsigned CSharp_Environment_GetHDREnabled(Environment *e) { return e->hdr; }
+
+/* Light, fog and visibility */
+void CSharp_Environment_SetDirectionalLight(Environment *e, Vector3 *direction, Vector3 *color) {
+  NEEDS(environment, direction, );
+  NEEDS(environment, color, );
+  e->lightDirection = *direction;
+  e->lightColor = *color;
+}
+void CSharp_Environment_SetAmbientLight(Environment *e, Vector3 *color) {
+  NEEDS(environment, color, );
+  e->ambientColor = *color;
+}
+Vector3 *CSharp_Environment_GetLightDirection(Environment *e) { return &e->lightDirection; }
+Vector3 *CSharp_Environment_GetDirectionalLightColor(Environment *e) { return &e->lightColor; }
+Vector3 *CSharp_Environment_GetAmbientLightColor(Environment *e) { return &e->ambientColor; }
+#define VISIBILITY(Where, visibilityField, fogField) \
+  void CSharp_Environment_Set##Where##WaterVisibility(Environment *e, double visibility, Vector3 *fogColor) { \
+    NEEDS(environment, fogColor, ); \
+    e->visibilityField = visibility; \
+    e->fogField = *fogColor; \
+  } \
+  void CSharp_Environment_Get##Where##WaterVisibility(Environment *e, double *visibility, Vector3 *fogColor) { \
+    NEEDS(environment, fogColor, ); \
+    put(visibility, e->visibilityField); \
+    *fogColor = e->fogField; \
+  }
+VISIBILITY(Above, aboveVisibility, aboveFog)
+VISIBILITY(Below, belowVisibility, belowFog)
+
+/* Maps; the matrix getters return new copies. */
+void CSharp_Environment_SetEnvironmentMap__SWIG_0(Environment *e, void *cubeMap, Matrix3 *textureMatrix) {
+  NEEDS(environment, textureMatrix, );
+  e->environmentMap = cubeMap;
+  e->environmentMapMatrix = *textureMatrix;
+}
+void CSharp_Environment_SetEnvironmentMap__SWIG_1(Environment *e, void *cubeMap) {
+  CSharp_Environment_SetEnvironmentMap__SWIG_0(e, cubeMap, &identity3);
+}
+void *CSharp_Environment_GetEnvironmentMap(Environment *e) { return e->environmentMap; }
+Matrix3 *CSharp_Environment_GetEnvironmentMapMatrix(Environment *e) { return copy(&e->environmentMapMatrix, sizeof(Matrix3)); }
+void CSharp_Environment_SetHeightMap(Environment *e, void *heightMap, Matrix4 *worldToTextureCoords) {
+  NEEDS(environment, worldToTextureCoords, );
+  e->heightMap = heightMap;
+  e->heightMapMatrix = *worldToTextureCoords;
+}
+void *CSharp_Environment_GetHeightMap(Environment *e) { return e->heightMap; }
+Matrix4 *CSharp_Environment_GetHeightMapMatrix(Environment *e) { return copy(&e->heightMapMatrix, sizeof(Matrix4)); }
+void CSharp_Environment_SetPlanarReflectionMap__SWIG_1(Environment *e, void *textureMap, Matrix3 *textureMatrix) {
+  NEEDS(environment, textureMatrix, );
+  e->planarReflectionMap = textureMap;
+  e->planarReflectionMatrix = *textureMatrix;
+}
+void CSharp_Environment_SetPlanarReflectionMap__SWIG_0(Environment *e, void *textureMap, Matrix3 *textureMatrix, float scale) {
+  NEEDS(environment, textureMatrix, );
+  CSharp_Environment_SetPlanarReflectionMap__SWIG_1(e, textureMap, textureMatrix);
+  e->planarReflectionScale = scale;
+}
+void *CSharp_Environment_GetPlanarReflectionMap(Environment *e) { return e->planarReflectionMap; }
+Matrix3 *CSharp_Environment_GetPlanarReflectionMapMatrix(Environment *e) { return copy(&e->planarReflectionMatrix, sizeof(Matrix3)); }
+float CSharp_Environment_GetPlanarReflectionDisplacementScale(Environment *e) { return e->planarReflectionScale; }
+
+/* Camera */
+static void rowOrder(const double *columns, double *rows) { transpose(columns, rows, 4); }
+/* projection x camera, in row order */
+static void clipMatrix(Environment *e, double *m) {
+  double p[16], c[16];
+  rowOrder(e->projection, p);
+  rowOrder(e->camera, c);
+  multiply(p, c, m, 4);
+}
+static Vector3 upAt(Environment *e, Vector3 p) {
+  if (geocentric(e)) return unit(p);
+  return e->cs == FLAT_YUP ? vec(0, 1, 0) : vec(0, 0, 1);
+}
+static Vector3 cameraPosition(Environment *e) { return vec(e->cameraPosition[0], e->cameraPosition[1], e->cameraPosition[2]); }
+
+void CSharp_Environment_SetCameraMatrix(Environment *e, const double *m) {
+  double rows[16], inv[16];
+  int i;
+  memcpy(e->camera, m, sizeof e->camera);
+  rowOrder(m, rows);
+  inverse(rows, inv);
+  for (i = 0; i < 3; i++) e->cameraPosition[i] = inv[i * 4 + 3];
+}
+void CSharp_Environment_SetProjectionMatrix(Environment *e, const double *p) { memcpy(e->projection, p, sizeof e->projection); }
+double *CSharp_Environment_GetCameraMatrix(Environment *e) { return e->camera; }
+double *CSharp_Environment_GetProjectionMatrix(Environment *e) { return e->projection; }
+double *CSharp_Environment_GetCameraPosition(Environment *e) { return e->cameraPosition; }
+Vector3 *CSharp_Environment_GetUpVector(Environment *e) { return newVector(upAt(e, cameraPosition(e))); }
+Vector3 *CSharp_Environment_GetRightVector(Environment *e) { return newVector(vec(e->camera[0], e->camera[4], e->camera[8])); }
+/* Culled when the sphere lies wholly outside one of the six frustum planes, row 4 +/- rows 1 to 3. */
+unsigned CSharp_Environment_CullSphere(Environment *e, Vector3 *position, double radius) {
+  double m[16];
+  int axis, sign;
+  NEEDS(environment, position, 0);
+  clipMatrix(e, m);
+  for (axis = 0; axis < 3; axis++)
+    for (sign = -1; sign <= 1; sign += 2) {
+      Vector3 n = vec(m[12] + sign * m[axis * 4], m[13] + sign * m[axis * 4 + 1], m[14] + sign * m[axis * 4 + 2]);
+      double d = m[15] + sign * m[axis * 4 + 3];
+      if ((dot(n, *position) + d) / sqrt(dot(n, n)) < -radius) return 1;
+    }
+  return 0;
+}
+PAIR(Environment, double, SetSeaLevel, GetSeaLevel, seaLevel)
+PAIR(Environment, double, SetWorldUnits, GetWorldUnits, worldUnits)
+
+/* Configuration */
+static int findOption(Environment *e, const char *key) {
+  int i;
+  for (i = 0; i < e->optionCount; i++)
+    if (!strcmp(e->options[i].key, key)) return i;
+  return -1;
+}
+void CSharp_Environment_SetConfigOption(Environment *e, const char *key, const char *value) {
+  int i = findOption(e, key);
+  if (i < 0) {
+    e->options = realloc(e->options, (e->optionCount + 1) * sizeof *e->options);
+    i = e->optionCount++;
+    e->options[i].key = strdup(key);
+  } else {
+    free(e->options[i].value);
+  }
+  e->options[i].value = strdup(value);
+}
+char *CSharp_Environment_GetConfigOption(Environment *e, const char *key) {
+  int i = findOption(e, key);
+  return strdup(i < 0 ? "" : e->options[i].value);
+}
+PAIR(Environment, unsigned, EnableOpenMP, GetOpenMPEnabled, openMP)
+
+void CSharp_Environment_SetBreakingWavesParameters(Environment *e, BreakingWavesParameters *arg0) {
+  NEEDS(environment, arg0, );
+  e->breakingWaves = *arg0;
+}
+BreakingWavesParameters *CSharp_Environment_GetBreakingWavesParameters(Environment *e) { return &e->breakingWaves; }

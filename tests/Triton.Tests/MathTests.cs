@@ -4,8 +4,7 @@ using Xunit;
 
 public class MathTests {
   static double[] Row(Matrix4 m, int row) {
-    SWIGTYPE_p_double p = m.GetRow(row);
-    return new[] { TritonEnvironment.doubleArray_getitem(p, 0), TritonEnvironment.doubleArray_getitem(p, 1), TritonEnvironment.doubleArray_getitem(p, 2), TritonEnvironment.doubleArray_getitem(p, 3) };
+    return TestKit.Read(m.GetRow(row), 4);
   }
 
   [Fact]
@@ -67,7 +66,7 @@ public class MathTests {
     TritonOcean.floatp_assign(f, -1f);
     Assert.Equal(-1f, TritonOcean.floatp_value(f));
     TritonOcean.delete_floatp(f);
-    SWIGTYPE_p_double a = TritonEnvironment.new_doubleArray(3);
+    SWIGTYPE_p_double a = TritonEnvironment.new_doubleArray(16);
     TritonEnvironment.doubleArray_setitem(a, 2, 7.5);
     Assert.Equal(7.5, TritonEnvironment.doubleArray_getitem(a, 2));
     Assert.Equal(0, TritonEnvironment.doubleArray_getitem(a, 0));

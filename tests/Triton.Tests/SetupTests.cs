@@ -4,15 +4,9 @@ using Triton;
 using Xunit;
 
 public class SetupTests {
-  internal static string NewResourceDir() {
-    string dir = Path.Combine(Path.GetTempPath(), "triton-" + Guid.NewGuid());
-    Directory.CreateDirectory(dir);
-    return dir;
-  }
-
   [Fact]
   public void InitializeKeepsTheSetup() {
-    using (var loader = new ResourceLoader(NewResourceDir()))
+    using (var loader = new ResourceLoader(TestKit.NewResourceDir()))
     using (var env = new Triton.Environment()) {
       Assert.Equal(EnvironmentError.SUCCEEDED, env.Initialize(CoordinateSystem.GEOCENTRIC_YUP, Renderer.DIRECTX_9, loader, new IntPtr(42), true));
       Assert.Equal(loader.GetResourceDirPath(), env.GetResourceLoader().GetResourceDirPath());
@@ -32,9 +26,9 @@ public class SetupTests {
     using (var env = new Triton.Environment()) {
       Assert.Equal(EnvironmentError.NO_RESOURCE_LOADER, env.Initialize(CoordinateSystem.FLAT_ZUP, Renderer.OPENGL, null));
       Assert.Null(env.GetResourceLoader());
-      using (var missing = new ResourceLoader(Path.Combine(NewResourceDir(), "absent")))
+      using (var missing = new ResourceLoader(Path.Combine(TestKit.NewResourceDir(), "absent")))
         Assert.Equal(EnvironmentError.RESOURCE_PATH_UNREADABLE, env.Initialize(CoordinateSystem.FLAT_ZUP, Renderer.OPENGL, missing));
-      using (var loader = new ResourceLoader(NewResourceDir())) {
+      using (var loader = new ResourceLoader(TestKit.NewResourceDir())) {
         Assert.Equal(EnvironmentError.NO_DEVICE, env.Initialize(CoordinateSystem.FLAT_ZUP, Renderer.DIRECTX_9, loader, IntPtr.Zero));
         Assert.Equal(EnvironmentError.SUCCEEDED, env.Initialize(CoordinateSystem.FLAT_YUP, Renderer.OPENGL, loader));
         Assert.False(env.GetHDREnabled());
@@ -45,7 +39,7 @@ public class SetupTests {
 
   [Fact]
   public void LoadResourceReadsFilesUnderTheDirectory() {
-    string dir = NewResourceDir();
+    string dir = TestKit.NewResourceDir();
     File.WriteAllText(Path.Combine(dir, "waves.txt"), "swell");
     using (var loader = new ResourceLoader("/nowhere", false)) {
       Assert.False(loader.LoadResource("waves.txt", null, null, true));
