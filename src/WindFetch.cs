@@ -44,8 +44,8 @@ public class WindFetch : IDisposable {
     TritonEnvironmentPINVOKE.WindFetch_SetWind(swigCPtr, speed, direction);
   }
 
-  public void SetLocalization(SWIGTYPE_p_Vector3 center, SWIGTYPE_p_Vector3 radii) {
-    TritonEnvironmentPINVOKE.WindFetch_SetLocalization(swigCPtr, SWIGTYPE_p_Vector3.getCPtr(center), SWIGTYPE_p_Vector3.getCPtr(radii));
+  public void SetLocalization(Vector3 center, Vector3 radii) {
+    TritonEnvironmentPINVOKE.WindFetch_SetLocalization(swigCPtr, Vector3.getCPtr(center), Vector3.getCPtr(radii));
     // Native errors are recorded instead of crossing the native boundary, and this check rethrows
     // them here. Only this method and GetWindAtLocation check, so the other setters never raise
     // such errors.
@@ -64,10 +64,10 @@ public class WindFetch : IDisposable {
     TritonEnvironmentPINVOKE.WindFetch_ClearFetchLength(swigCPtr);
   }
 
-  public void GetWindAtLocation(SWIGTYPE_p_Vector3 position, SWIGTYPE_p_double windSpeed, SWIGTYPE_p_double windDirection, SWIGTYPE_p_double fetchLength) {
+  public void GetWindAtLocation(Vector3 position, SWIGTYPE_p_double windSpeed, SWIGTYPE_p_double windDirection, SWIGTYPE_p_double fetchLength) {
     // The three results are written through the double pointers, so each must point at a writable
     // native double.
-    TritonEnvironmentPINVOKE.WindFetch_GetWindAtLocation(swigCPtr, SWIGTYPE_p_Vector3.getCPtr(position), SWIGTYPE_p_double.getCPtr(windSpeed), SWIGTYPE_p_double.getCPtr(windDirection), SWIGTYPE_p_double.getCPtr(fetchLength));
+    TritonEnvironmentPINVOKE.WindFetch_GetWindAtLocation(swigCPtr, Vector3.getCPtr(position), SWIGTYPE_p_double.getCPtr(windSpeed), SWIGTYPE_p_double.getCPtr(windDirection), SWIGTYPE_p_double.getCPtr(fetchLength));
     if (TritonEnvironmentPINVOKE.SWIGPendingException.Pending) throw TritonEnvironmentPINVOKE.SWIGPendingException.Retrieve();
   }
 

@@ -288,6 +288,46 @@ float CSharp_BreakingWavesParameters_GetExpK(BreakingWavesParameters *b) {
   return b->wavelength ? exp(-2 * PI * b->surgeDepth / b->wavelength) : 0;
 }
 
+/* Wind fetches and swells; directions in radians, speeds in m/s. */
+typedef struct {
+  double speed, direction, fetchLength;
+  unsigned localized;
+  Vector3 center, radii;
+} WindFetch;
+typedef struct { float wavelength, height, direction; } SwellDescription;
+
+WindFetch *CSharp_new_WindFetch(void) { return calloc(1, sizeof(WindFetch)); }
+DELETE(WindFetch)
+void CSharp_WindFetch_SetWind(WindFetch *f, double speed, double direction) {
+  f->speed = speed;
+  f->direction = direction;
+}
+void CSharp_WindFetch_SetFetchLength(WindFetch *f, double fetch) { f->fetchLength = fetch; }
+void CSharp_WindFetch_ClearFetchLength(WindFetch *f) { f->fetchLength = 0; }
+void CSharp_WindFetch_SetLocalization(WindFetch *f, Vector3 *center, Vector3 *radii) {
+  NEEDS(environment, center, );
+  NEEDS(environment, radii, );
+  f->localized = 1;
+  f->center = *center;
+  f->radii = *radii;
+}
+void CSharp_WindFetch_ClearLocalization(WindFetch *f) { f->localized = 0; }
+/* A localized fetch applies inside the ellipsoid of its centre and radii, any other everywhere. */
+static int applies(const WindFetch *f, Vector3 p) {
+  Vector3 d = vec((p.x - f->center.x) / f->radii.x, (p.y - f->center.y) / f->radii.y, (p.z - f->center.z) / f->radii.z);
+  return !f->localized || dot(d, d) <= 1;
+}
+void CSharp_WindFetch_GetWindAtLocation(WindFetch *f, Vector3 *position, double *windSpeed, double *windDirection, double *fetchLength) {
+  NEEDS(environment, position, );
+  put(windSpeed, applies(f, *position) ? f->speed : 0);
+  put(windDirection, f->direction);
+  put(fetchLength, f->fetchLength);
+}
+
+SwellDescription *CSharp_new_SwellDescription(void) { return calloc(1, sizeof(SwellDescription)); }
+DELETE(SwellDescription)
+FIELD(SwellDescription, float, wavelength) FIELD(SwellDescription, float, height) FIELD(SwellDescription, float, direction)
+
 /* Environment */
 enum { FLAT_ZUP, FLAT_YUP, GEOCENTRIC_ZUP, GEOCENTRIC_YUP };
 enum { OPENGL, DIRECTX_9 };
@@ -297,7 +337,7 @@ typedef struct { char *key, *value; } ConfigOption;
 
 /* Camera and projection matrices are kept as sixteen doubles in column order, as OpenGL has them. */
 typedef struct {
-  int cs, renderer, optionCount;
+  int cs, renderer, optionCount, fetchCount, swellCount;
   unsigned initialized, hdr, openMP;
   ResourceLoader *loader;
   void *device, *environmentMap, *heightMap, *planarReflectionMap;
@@ -309,6 +349,8 @@ typedef struct {
   float planarReflectionScale;
   BreakingWavesParameters breakingWaves;
   ConfigOption *options;
+  WindFetch *fetches;
+  SwellDescription *swells;
 } Environment;
 
 static int geocentric(Environment *e) { return e->cs >= GEOCENTRIC_ZUP; }
@@ -329,6 +371,8 @@ void CSharp_delete_Environment(Environment *e) {
     free(e->options[i].value);
   }
   free(e->options);
+  free(e->fetches);
+  free(e->swells);
   free(e);
 }
 int CSharp_Environment_Initialize__SWIG_0(Environment *e, int cs, int renderer, ResourceLoader *loader, void *device, unsigned hdr) {
@@ -498,3 +542,66 @@ void CSharp_Environment_SetBreakingWavesParameters(Environment *e, BreakingWaves
   e->breakingWaves = *arg0;
 }
 BreakingWavesParameters *CSharp_Environment_GetBreakingWavesParameters(Environment *e) { return &e->breakingWaves; }
+
+/* Wind and sea state */
+void CSharp_Environment_AddWindFetch(Environment *e, WindFetch *fetch) {
+  NEEDS(environment, fetch, );
+  e->fetches = realloc(e->fetches, (e->fetchCount + 1) * sizeof *e->fetches);
+  e->fetches[e->fetchCount++] = *fetch;
+}
+void CSharp_Environment_ClearWindFetches(Environment *e) { e->fetchCount = 0; }
+void CSharp_Environment_AddSwell(Environment *e, float waveLength, float waveHeight, float direction) {
+  SwellDescription swell = { waveLength, waveHeight, direction };
+  e->swells = realloc(e->swells, (e->swellCount + 1) * sizeof *e->swells);
+  e->swells[e->swellCount++] = swell;
+}
+void CSharp_Environment_ClearSwells(Environment *e) { e->swellCount = 0; }
+static void replaceWind(Environment *e, double speed, double direction) {
+  WindFetch f = { speed, direction };
+  e->fetchCount = 0;
+  CSharp_Environment_AddWindFetch(e, &f);
+}
+void CSharp_Environment_SimulateSeaState(Environment *e, double beaufortScale, double windDirection) {
+  replaceWind(e, 0.836 * pow(beaufortScale, 1.5), windDirection);
+}
+/* A fully developed sea of wind speed U has a significant wave height of 0.22 U^2 / g. */
+static double developedHeight(double speed) { return 0.22 * speed * speed / G; }
+/* The upper wave height of each Douglas sea state, 0 to 9. */
+static double douglasHeight(int state) {
+  static const double heights[] = { 0, 0.1, 0.5, 1.25, 2.5, 4, 6, 9, 14, 14 };
+  return heights[state < 0 ? 0 : state > 9 ? 9 : state];
+}
+void CSharp_Environment_SetDouglasSeaScale(Environment *e, int seaState, float windWaveDirection, int swellState, float swellDirection) {
+  double swell = douglasHeight(swellState);
+  replaceWind(e, sqrt(douglasHeight(seaState) * G / 0.22), windWaveDirection);
+  e->swellCount = 0;
+  if (swellState > 0) CSharp_Environment_AddSwell(e, 40 * swell, swell, swellDirection);
+}
+/* The sum of the winds that apply at p; writes its direction and the longest fetch among them. */
+static double windAt(Environment *e, Vector3 p, double *direction, double *fetchLength) {
+  double x = 0, y = 0, longest = 0;
+  int i;
+  for (i = 0; i < e->fetchCount; i++) {
+    WindFetch *f = &e->fetches[i];
+    if (!applies(f, p)) continue;
+    x += f->speed * cos(f->direction);
+    y += f->speed * sin(f->direction);
+    if (f->fetchLength > longest) longest = f->fetchLength;
+  }
+  put(direction, atan2(y, x));
+  put(fetchLength, longest);
+  return sqrt(x * x + y * y);
+}
+void CSharp_Environment_GetWind(Environment *e, Vector3 *pos, double *windSpeed, double *windDirection, double *fetchLength) {
+  NEEDS(environment, pos, );
+  put(windSpeed, windAt(e, *pos, windDirection, fetchLength));
+}
+float CSharp_Environment_GetMaximumWaveHeight(Environment *e) {
+  double strongest = 0, height;
+  int i;
+  for (i = 0; i < e->fetchCount; i++)
+    if (e->fetches[i].speed > strongest) strongest = e->fetches[i].speed;
+  height = developedHeight(strongest);
+  for (i = 0; i < e->swellCount; i++) height += e->swells[i].height;
+  return height;
+}
