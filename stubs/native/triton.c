@@ -3,6 +3,7 @@
    does the math and draws nothing. triton.targets builds it into libTriton.so. */
 #include <dirent.h>
 #include <math.h>
+#include <pthread.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -10,6 +11,7 @@
 
 #define PI 3.14159265358979323846
 #define G 9.81
+#define EARTH_RADIUS 6378137.0
 
 typedef void (*ArgumentNullCallback)(const char *message, const char *paramName);
 static ArgumentNullCallback environmentNull, oceanNull, wakeNull;
@@ -605,3 +607,168 @@ float CSharp_Environment_GetMaximumWaveHeight(Environment *e) {
   for (i = 0; i < e->swellCount; i++) height += e->swells[i].height;
   return height;
 }
+
+/* Ocean */
+typedef struct {
+  Environment *env;
+  int type;
+  unsigned heightTests, breakingWaves, wireframe, spray;
+  float choppiness, loopingPeriod, depth, depthOffset, planarReflectionBlend;
+  double dampingDistance, time;
+  Vector3 refractionColor, floorNormal;
+  pthread_mutex_t mutex;
+  char wakeManager;
+} Ocean;
+
+Ocean *CSharp_new_Ocean(void) {
+  Ocean *o = calloc(1, sizeof *o);
+  pthread_mutex_init(&o->mutex, NULL);
+  return o;
+}
+void CSharp_delete_Ocean(Ocean *o) {
+  pthread_mutex_destroy(&o->mutex);
+  free(o);
+}
+Ocean *CSharp_Ocean_Create__SWIG_0(Environment *env, int type, unsigned enableHeightTests, unsigned enableBreakingWaves) {
+  Ocean *o;
+  if (!env || !env->initialized) return NULL;
+  o = CSharp_new_Ocean();
+  o->env = env;
+  o->type = type;
+  o->heightTests = enableHeightTests;
+  o->breakingWaves = enableBreakingWaves;
+  return o;
+}
+Ocean *CSharp_Ocean_Create__SWIG_1(Environment *env, int type, unsigned enableHeightTests) { return CSharp_Ocean_Create__SWIG_0(env, type, enableHeightTests, 0); }
+Ocean *CSharp_Ocean_Create__SWIG_2(Environment *env, int type) { return CSharp_Ocean_Create__SWIG_0(env, type, 0, 0); }
+Ocean *CSharp_Ocean_Create__SWIG_3(Environment *env) { return CSharp_Ocean_Create__SWIG_0(env, 0, 0, 0); }
+Environment *CSharp_Ocean_GetEnvironment(Ocean *o) { return o->env; }
+char *CSharp_Ocean_GetFFTName(Ocean *o) { return strdup("none"); }
+PAIR(Ocean, float, SetChoppiness, GetChoppiness, choppiness)
+PAIR(Ocean, float, SetLoopingPeriod, GetLoopingPeriod, loopingPeriod)
+PAIR(Ocean, float, SetDepthOffset, GetDepthOffset, depthOffset)
+PAIR(Ocean, double, SetDisplacementDampingDistance, GetDisplacementDampingDistance, dampingDistance)
+PAIR(Ocean, float, SetPlanarReflectionBlend, GetPlanarReflectionBlend, planarReflectionBlend)
+PAIR(Ocean, unsigned, EnableSpray, SprayEnabled, spray)
+void CSharp_Ocean_EnableWireframe(Ocean *o, unsigned wireframeOn) { o->wireframe = wireframeOn; }
+void CSharp_Ocean_SetRefractionColor(Ocean *o, Vector3 *refractionColor) {
+  NEEDS(ocean, refractionColor, );
+  o->refractionColor = *refractionColor;
+}
+Vector3 *CSharp_Ocean_GetRefractionColor(Ocean *o) { return &o->refractionColor; }
+void CSharp_Ocean_SetDepth(Ocean *o, float depth, Vector3 *floorNormal) {
+  NEEDS(ocean, floorNormal, );
+  o->depth = depth;
+  o->floorNormal = *floorNormal;
+}
+float CSharp_Ocean_GetDepth(Ocean *o, Vector3 *floorNormal) {
+  NEEDS(ocean, floorNormal, 0);
+  *floorNormal = o->floorNormal;
+  return o->depth;
+}
+
+/* Drawing: there is no renderer, so a draw only moves the simulation time. */
+void CSharp_Ocean_UpdateSimulation(Ocean *o, double time) { o->time = time; }
+void CSharp_Ocean_Draw__SWIG_0(Ocean *o, double time, unsigned depthWrites, unsigned drawWater, unsigned drawParticles) { o->time = time; }
+void CSharp_Ocean_Draw__SWIG_1(Ocean *o, double time, unsigned depthWrites, unsigned drawWater) { o->time = time; }
+void CSharp_Ocean_Draw__SWIG_2(Ocean *o, double time, unsigned depthWrites) { o->time = time; }
+void CSharp_Ocean_Draw__SWIG_3(Ocean *o, double time) { o->time = time; }
+unsigned CSharp_Ocean_SetPatchShader__SWIG_0(Ocean *o, double time, int vertexStride, int positionOffset, unsigned doublePrecisionVertices, double *modelMatrix) { return o->env != NULL; }
+unsigned CSharp_Ocean_SetPatchShader__SWIG_1(Ocean *o, double time, int vertexStride, int positionOffset, unsigned doublePrecisionVertices) { return o->env != NULL; }
+/* Nothing was bound by SetPatchShader, so there is nothing to undo. */
+void CSharp_Ocean_UnsetPatchShader__SWIG_0(Ocean *o, double time, TBoundingBox *patchBounds) {}
+void CSharp_Ocean_UnsetPatchShader__SWIG_1(Ocean *o, double time) {}
+void CSharp_Ocean_UnsetPatchShader__SWIG_2(Ocean *o) {}
+unsigned *CSharp_Ocean_GetShaderObject(Ocean *o, int shaderProgram) {
+  unsigned id = shaderProgram + 1;
+  return copy(&id, sizeof id);
+}
+unsigned CSharp_Ocean_GetNumTriangles(Ocean *o) { return 0; }
+/* Device loss and reset concern a Direct3D device, which the stand-in never has. */
+void CSharp_Ocean_D3D9DeviceLost(Ocean *o) {}
+void CSharp_Ocean_D3D9DeviceReset(Ocean *o) {}
+void CSharp_Ocean_Lock(Ocean *o) { pthread_mutex_lock(&o->mutex); }
+void CSharp_Ocean_Unlock(Ocean *o) { pthread_mutex_unlock(&o->mutex); }
+
+/* The surface: sea level plus the swells, each (h/2) cos(k (p . d) - w t) with w = sqrt(g k). */
+static double surface(Ocean *o, Vector3 p) {
+  Environment *e = o->env;
+  double height = e->seaLevel, across = e->cs == FLAT_YUP || e->cs == GEOCENTRIC_YUP ? p.z : p.y;
+  int i;
+  for (i = 0; i < e->swellCount; i++) {
+    SwellDescription *s = &e->swells[i];
+    double k = 2 * PI / s->wavelength;
+    height += s->height / 2 * cos(k * (p.x * cos(s->direction) + across * sin(s->direction)) - sqrt(G * k) * o->time);
+  }
+  return height;
+}
+static double altitude(Environment *e, Vector3 p) { return geocentric(e) ? sqrt(dot(p, p)) - EARTH_RADIUS : dot(p, upAt(e, p)); }
+/* The ray onto the sea: the plane at sea level, or the sphere of earth radius plus sea level. */
+static int hit(Environment *e, Vector3 p, Vector3 d, Vector3 *at) {
+  double t;
+  if (geocentric(e)) {
+    double r = EARTH_RADIUS + e->seaLevel, a = dot(d, d), b = 2 * dot(p, d), c = dot(p, p) - r * r, disc = b * b - 4 * a * c;
+    if (disc < 0) return 0;
+    t = (-b - sqrt(disc)) / (2 * a);
+    if (t < 0) t = (-b + sqrt(disc)) / (2 * a);
+  } else {
+    Vector3 up = upAt(e, p);
+    if (dot(d, up) == 0) return 0;
+    t = (e->seaLevel - dot(p, up)) / dot(d, up);
+  }
+  if (t < 0) return 0;
+  *at = along(p, d, t);
+  return 1;
+}
+static unsigned surfaceHit(Ocean *o, Vector3 *point, Vector3 *direction, float *height, Vector3 *normal) {
+  Vector3 at;
+  NEEDS(ocean, point, 0);
+  NEEDS(ocean, direction, 0);
+  NEEDS(ocean, normal, 0);
+  if (!o->env || !hit(o->env, *point, *direction, &at)) return 0;
+  if (height) *height = surface(o, at);
+  *normal = upAt(o->env, at);
+  return 1;
+}
+/* The flags (visual correlation, wakes, resolution, thread safety) change nothing here. */
+unsigned CSharp_Ocean_GetHeight__SWIG_0(Ocean *o, Vector3 *point, Vector3 *direction, float *h, Vector3 *normal, unsigned a, unsigned b, unsigned c, unsigned d) { return surfaceHit(o, point, direction, h, normal); }
+unsigned CSharp_Ocean_GetHeight__SWIG_1(Ocean *o, Vector3 *point, Vector3 *direction, float *h, Vector3 *normal, unsigned a, unsigned b, unsigned c) { return surfaceHit(o, point, direction, h, normal); }
+unsigned CSharp_Ocean_GetHeight__SWIG_2(Ocean *o, Vector3 *point, Vector3 *direction, float *h, Vector3 *normal, unsigned a, unsigned b) { return surfaceHit(o, point, direction, h, normal); }
+unsigned CSharp_Ocean_GetHeight__SWIG_3(Ocean *o, Vector3 *point, Vector3 *direction, float *h, Vector3 *normal, unsigned a) { return surfaceHit(o, point, direction, h, normal); }
+unsigned CSharp_Ocean_GetHeight__SWIG_4(Ocean *o, Vector3 *point, Vector3 *direction, float *h, Vector3 *normal) { return surfaceHit(o, point, direction, h, normal); }
+unsigned CSharp_Ocean_GetIntersection(Ocean *o, Vector3 *point, Vector3 *direction, Vector3 *intersection) {
+  NEEDS(ocean, point, 0);
+  NEEDS(ocean, direction, 0);
+  NEEDS(ocean, intersection, 0);
+  return o->env && hit(o->env, *point, *direction, intersection);
+}
+unsigned CSharp_Ocean_IsCameraAboveWater(Ocean *o) {
+  return o->env && altitude(o->env, cameraPosition(o->env)) > surface(o, cameraPosition(o->env));
+}
+float CSharp_Ocean_GetWaveHeading(Ocean *o) {
+  double direction = 0;
+  if (o->env) windAt(o->env, cameraPosition(o->env), &direction, NULL);
+  return direction;
+}
+/* reflection: across the sea-level plane; texture: the upper 3x3 of projection x camera. */
+unsigned CSharp_Ocean_ComputeReflectionMatrices(Ocean *o, Matrix4 *reflectionMatrix, Matrix3 *textureMatrix) {
+  double n[3], m[16];
+  Vector3 up;
+  int i, j;
+  NEEDS(ocean, reflectionMatrix, 0);
+  NEEDS(ocean, textureMatrix, 0);
+  if (!o->env || geocentric(o->env)) return 0;
+  up = upAt(o->env, vec(0, 0, 0));
+  n[0] = up.x, n[1] = up.y, n[2] = up.z;
+  identity(&reflectionMatrix->elem[0][0], 4);
+  clipMatrix(o->env, m);
+  for (i = 0; i < 3; i++) {
+    for (j = 0; j < 3; j++) {
+      reflectionMatrix->elem[i][j] -= 2 * n[i] * n[j];
+      textureMatrix->elem[i][j] = m[i * 4 + j];
+    }
+    reflectionMatrix->elem[i][3] = 2 * o->env->seaLevel * n[i];
+  }
+  return 1;
+}
+char *CSharp_Ocean_GetWakeManager(Ocean *o) { return o->env ? &o->wakeManager : NULL; }
