@@ -29,6 +29,15 @@ class Program {
       TritonEnvironment.doubleArray_setitem(camera, 14, -10);
       env.SetCameraMatrix(camera);
       Console.WriteLine("Camera at z " + TritonEnvironment.doubleArray_getitem(env.GetCameraPosition(), 2) + ", above water: " + ocean.IsCameraAboveWater());
+
+      using (var parameters = new WakeGeneratorParameters())
+      using (var ship = new WakeGenerator(ocean, parameters)) {
+        parameters.length = 50;
+        ship.SetParameters(parameters);
+        for (int second = 0; second <= 4; second++) ship.Update(new Vector3(8.0 * second, 0, 0), new Vector3(1, 0, 0), 8, second);
+        Vector3 position = ship.GetPosition(), stern = ship.GetSternPosition();
+        Console.WriteLine("Ship at x " + position.x + ", stern at x " + stern.x + ", travelled " + ship.GetDistanceTravelled() + " m, wake points " + ship.GetMaxWakeNumber());
+      }
     }
   }
 }

@@ -772,3 +772,70 @@ unsigned CSharp_Ocean_ComputeReflectionMatrices(Ocean *o, Matrix4 *reflectionMat
   return 1;
 }
 char *CSharp_Ocean_GetWakeManager(Ocean *o) { return o->env ? &o->wakeManager : NULL; }
+
+/* Ship wakes */
+typedef struct {
+  unsigned sprayEffects, propWash;
+  int numHullSprays;
+  double bowSprayOffset, sprayVelocityScale, spraySizeScale, bowWaveOffset, bowWaveScale, bowWaveMax, bowSize, sternWaveOffset,
+      length, beamWidth, draft, propWashOffset, hullSprayStartOffset, hullSprayEndOffset, hullSprayScale, hullSpraySizeScale,
+      hullSprayVerticalOffset;
+} WakeGeneratorParameters;
+
+WakeGeneratorParameters *CSharp_new_WakeGeneratorParameters(void) { return calloc(1, sizeof(WakeGeneratorParameters)); }
+DELETE(WakeGeneratorParameters)
+FIELD(WakeGeneratorParameters, unsigned, sprayEffects) FIELD(WakeGeneratorParameters, unsigned, propWash)
+FIELD(WakeGeneratorParameters, int, numHullSprays) FIELD(WakeGeneratorParameters, double, bowSprayOffset)
+FIELD(WakeGeneratorParameters, double, sprayVelocityScale) FIELD(WakeGeneratorParameters, double, spraySizeScale)
+FIELD(WakeGeneratorParameters, double, bowWaveOffset) FIELD(WakeGeneratorParameters, double, bowWaveScale)
+FIELD(WakeGeneratorParameters, double, bowWaveMax) FIELD(WakeGeneratorParameters, double, bowSize)
+FIELD(WakeGeneratorParameters, double, sternWaveOffset) FIELD(WakeGeneratorParameters, double, length)
+FIELD(WakeGeneratorParameters, double, beamWidth) FIELD(WakeGeneratorParameters, double, draft)
+FIELD(WakeGeneratorParameters, double, propWashOffset) FIELD(WakeGeneratorParameters, double, hullSprayStartOffset)
+FIELD(WakeGeneratorParameters, double, hullSprayEndOffset) FIELD(WakeGeneratorParameters, double, hullSprayScale)
+FIELD(WakeGeneratorParameters, double, hullSpraySizeScale) FIELD(WakeGeneratorParameters, double, hullSprayVerticalOffset)
+
+typedef struct {
+  Ocean *ocean;
+  WakeGeneratorParameters parameters;
+  Vector3 position, direction;
+  double velocity, lodDistance, distanceTravelled;
+  int updated, wakes;
+} WakeGenerator;
+
+WakeGenerator *CSharp_new_WakeGenerator(Ocean *ocean, WakeGeneratorParameters *parameters) {
+  WakeGenerator *w;
+  NEEDS(wake, parameters, NULL);
+  w = calloc(1, sizeof *w);
+  w->ocean = ocean;
+  w->parameters = *parameters;
+  return w;
+}
+DELETE(WakeGenerator)
+/* Each update on an ocean leaves one wake point; the distance counts from the previous position. */
+void CSharp_WakeGenerator_Update(WakeGenerator *w, Vector3 *pPosition, Vector3 *pDirection, double pVelocity, double pTime) {
+  Vector3 step;
+  NEEDS(wake, pPosition, );
+  NEEDS(wake, pDirection, );
+  step = along(*pPosition, w->position, -1);
+  if (w->updated) w->distanceTravelled += sqrt(dot(step, step));
+  w->updated = 1;
+  w->position = *pPosition;
+  w->direction = *pDirection;
+  w->velocity = pVelocity;
+  if (w->ocean) w->wakes++;
+}
+Vector3 *CSharp_WakeGenerator_GetPosition(WakeGenerator *w) { return newVector(w->position); }
+Vector3 *CSharp_WakeGenerator_GetSternPosition(WakeGenerator *w) { return newVector(along(w->position, unit(w->direction), -w->parameters.length)); }
+double CSharp_WakeGenerator_GetVelocity(WakeGenerator *w) { return w->velocity; }
+unsigned CSharp_WakeGenerator_HasPropWash(WakeGenerator *w) { return w->parameters.propWash; }
+PAIR(WakeGenerator, double, SetLODDistance, GetLODDistance, lodDistance)
+WakeGeneratorParameters *CSharp_WakeGenerator_GetParameters(WakeGenerator *w) { return &w->parameters; }
+void CSharp_WakeGenerator_SetParameters(WakeGenerator *w, WakeGeneratorParameters *parameters) {
+  NEEDS(wake, parameters, );
+  w->parameters = *parameters;
+}
+int CSharp_WakeGenerator_GetMaxWakeNumber(WakeGenerator *w) { return w->wakes; }
+void CSharp_WakeGenerator_ClearWakes(WakeGenerator *w) { w->wakes = 0; }
+void CSharp_WakeGenerator_OceanDestroyed(WakeGenerator *w) { w->ocean = NULL; }
+double CSharp_WakeGenerator_GetDistanceTravelled(WakeGenerator *w) { return w->distanceTravelled; }
