@@ -314,9 +314,11 @@ void CSharp_WindFetch_SetLocalization(WindFetch *f, Vector3 *center, Vector3 *ra
   f->radii = *radii;
 }
 void CSharp_WindFetch_ClearLocalization(WindFetch *f) { f->localized = 0; }
-/* A localized fetch applies inside the ellipsoid of its centre and radii, any other everywhere. */
+/* A localized fetch applies inside the ellipsoid of its centre and radii, any other everywhere;
+   along an axis of zero radius, only at the centre's own coordinate. */
+static double scaledOffset(double offset, double radius) { return offset ? offset / radius : 0; }
 static int applies(const WindFetch *f, Vector3 p) {
-  Vector3 d = vec((p.x - f->center.x) / f->radii.x, (p.y - f->center.y) / f->radii.y, (p.z - f->center.z) / f->radii.z);
+  Vector3 d = vec(scaledOffset(p.x - f->center.x, f->radii.x), scaledOffset(p.y - f->center.y, f->radii.y), scaledOffset(p.z - f->center.z, f->radii.z));
   return !f->localized || dot(d, d) <= 1;
 }
 void CSharp_WindFetch_GetWindAtLocation(WindFetch *f, Vector3 *position, double *windSpeed, double *windDirection, double *fetchLength) {

@@ -34,6 +34,8 @@ public class WindTests {
       fetch.SetLocalization(new Vector3(100, 0, 0), new Vector3(50, 10, 10));
       Assert.Equal(new double[] { 10, 1, 5000 }, Wind((s, d, f) => fetch.GetWindAtLocation(new Vector3(140, 5, 0), s, d, f)));
       Assert.Equal(0, Wind((s, d, f) => fetch.GetWindAtLocation(new Vector3(100, 11, 0), s, d, f))[0]);
+      fetch.SetLocalization(new Vector3(100, 0, 0), new Vector3(50, 10, 0));
+      Assert.Equal(10, Wind((s, d, f) => fetch.GetWindAtLocation(new Vector3(140, 5, 0), s, d, f))[0]);
       env.AddWindFetch(fetch);
       Assert.Equal(10, Wind(env, 60, 0, 0)[0]);
       Assert.Equal(new double[] { 0, 0, 0 }, Wind(env, 0, 0, 0));
